@@ -373,8 +373,8 @@ WriteLiteral(">\r\n                        <a");
 
 WriteLiteral(" href=\"#\"");
 
-// Refresh calls bindtree, which is not defined in this page's script.
-WriteLiteral(" onclick=\"bindtree();\"");
+// Refresh reloads the list through getdefault.
+WriteLiteral(" onclick=\"getdefault();\"");
 
 WriteLiteral(" class=\"nav-link refresh_btn d-flex align-items-center justify-content-center\"");
 
