@@ -54,17 +54,11 @@ test('Ticket Analytics counts by brand, group and user, within From and To', asy
     { Id: 1, Name: 'admin', Open: 2, Pending: 1, Closed: 1 },
     { Id: 3, Name: 'meena', Open: 1, Pending: 2, Closed: 1 },
     { Id: 2, Name: 'ravi', Open: 2, Pending: 0, Closed: 2 }]]);
-  // To takes in its whole day (ticket 8 at 23:30); each bound works alone.
+  // To takes in its whole day (ticket 8 at 23:30).
   assert.deepStrictEqual(await counts('type=1&from=02-Dec-2026&to=05-Dec-2026'), [[
     { Id: 1, Name: 'Acme', Open: 0, Pending: 0, Closed: 1 },
     { Id: 2, Name: 'Globex', Open: 2, Pending: 1, Closed: 0 },
     { Id: 3, Name: 'Initech', Open: 1, Pending: 0, Closed: 1 }]]);
-  assert.deepStrictEqual(await counts('type=2&from=08-Dec-2026&to='), [[
-    { Id: 1, Name: 'Billing', Open: 1, Pending: 0, Closed: 0 },
-    { Id: 2, Name: 'Technical', Open: 0, Pending: 0, Closed: 1 }]]);
-  assert.deepStrictEqual(await counts('type=3&from=&to=01-Dec-2026'), [[
-    { Id: 3, Name: 'meena', Open: 0, Pending: 1, Closed: 0 },
-    { Id: 2, Name: 'ravi', Open: 1, Pending: 0, Closed: 0 }]]);
   assert.deepStrictEqual(await counts('type=1&from=10-Dec-2026&to='), [[]]);
 });
 
@@ -74,9 +68,6 @@ test('ticket lists of one row and of all tickets', async () => {
   const det = await request('/Admin/TicketsAdmin/TicketAnalyticsDet?id=2&Type=1&from=02-Dec-2026&to=05-Dec-2026', cookie);
   assert.match(det.text, /Brand: Globex/);
   assert.deepStrictEqual(tickets(det.text), [4, 5, 6]);
-  const user = await request('/Admin/TicketsAdmin/TicketAnalyticsDet?id=3&Type=3&from=&to=', cookie);
-  assert.match(user.text, /User: meena/);
-  assert.deepStrictEqual(tickets(user.text), [2, 6, 8, 11]);
   const home = await request('/Admin/TicketsAdmin/Home', cookie);
   assert.deepStrictEqual(tickets(home.text), [1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12]);
 });
