@@ -20,7 +20,6 @@ namespace CRM
         public static void Start()
         {
             AreaRegistration.RegisterAllAreas();
-            RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             RouteTable.Routes.MapRoute(
                 name: "Default",
                 url: "{controller}/{action}/{id}",
