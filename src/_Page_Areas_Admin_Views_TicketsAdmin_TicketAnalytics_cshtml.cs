@@ -343,8 +343,8 @@ WriteLiteral(">\r\n            <input");
 
 WriteLiteral(" type=\"search\"");
 
-// This box feeds both the row-hiding keyup handler bound in getdefault and the DataTables search
-// bound in binddata.
+// This box feeds the row-hiding keyup handler bound in getdefault until binddata replaces it with
+// the DataTables search.
 WriteLiteral(" id=\"txtsearch\"");
 
 WriteLiteral(" class=\"form-control\"");
@@ -659,11 +659,12 @@ WriteLiteral(">\r\n        $(document).ready(function () {\r\n            $(\".d
             #line hidden
 // Only data[0] is bound, so an empty outer array leaves json undefined and binddata fails on
 // json.length. The keyup filter here hides every row and then shows a row if any cell marked
-// Searchable='1' contains the upper-cased text. Only the name column carries that mark.
+// Searchable='1' contains the upper-cased text. Only the name column carries that mark. Each
+// keyup binding on the box replaces the one before it.
 WriteLiteral("\', { type: $(\"#ddlType\").val(), from: $(\"#txtfrom\").val(), to: $(\"#txtto\").val() }," +
 "\r\n                function (data) {\r\n                    var json = data[0];\r" +
 "\n                    binddata(json);\r\n                });\r\n\r\n            $(\'#tx" +
-"tsearch\').keyup(function () {\r\n                //table.search($(this).val()).dr" +
+"tsearch\').off(\'keyup\').keyup(function () {\r\n                //table.search($(this).val()).dr" +
 "aw();\r\n\r\n                var val = $(this).val().toUpperCase();\r\n              " +
 "  $(\"#tblAllTickets\").find(\"tbody\").eq(0).find(\"tr\").css(\"display\", \"none\");\r\n\r\n " +
 "               var tbl = $(\"#tblAllTickets>tbody>tr\");\r\n                var tr;\r" +
@@ -690,7 +691,7 @@ WriteLiteral("\', { type: $(\"#ddlType\").val(), from: $(\"#txtfrom\").val(), to
                                                                         // encoding it a third time. If either inner step is
                                                                         // dropped, a quote or an angle bracket in the name
                                                                         // breaks the script or injects markup.
-                                                                        Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Session["UserName"].ToString().ToLower()))));
+                                                                        Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Convert.ToString(Session["UserName"]).ToLower()))));
 
             
             #line default
@@ -724,7 +725,7 @@ WriteLiteral("\', { user_id: uid.split(\"|$|\")[0] },\r\n                functio
                                                                                 // This uses the same two-stage encoding as in
                                                                                 // getalldata, for the same quoted literal inside
                                                                                 // .html().
-                                                                                Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Session["UserName"].ToString().ToLower()))));
+                                                                                Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Convert.ToString(Session["UserName"]).ToLower()))));
 
             
             #line default
@@ -751,7 +752,7 @@ WriteLiteral("\', { group_id: uid },\r\n                function (data) {\r\n\r\
                                                                         // This uses the same two-stage encoding again, so
                                                                         // every heading writer treats the session name the
                                                                         // same way.
-                                                                        Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Session["UserName"].ToString().ToLower()))));
+                                                                        Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Convert.ToString(Session["UserName"]).ToLower()))));
 
             
             #line default
@@ -806,7 +807,7 @@ WriteLiteral("\', { days : days,filtertype:filtertype },\r\n                func
 "\r\n                language: {\r\n                    paginate: {\r\n              " +
 "          next: \'&#8594;\', // or \'→\'\r\n                        previous: \'&#8592;\' " +
 "// or \'←\'\r\n                    }\r\n                }\r\n            });\r\n\r\n        " +
-"    $(\'#txtsearch\').on(\'keyup\', function () {\r\n                otable.search($(\'#" +
+"    $(\'#txtsearch\').off(\'keyup\').on(\'keyup\', function () {\r\n                otable.search($(\'#" +
 "txtsearch\').val()).draw();\r\n            });\r\n        }\r\n\r\n\r\n        function vie" +
 "wticket(sender) {\r\n            var uid = $(sender).attr(\"uid\");\r\n            va" +
 "r type = $(\"#ddlType\").val();\r\n            if ($(\"txtfrom\").val() == \"\") {\r\n    " +
